@@ -55,6 +55,15 @@ namespace Cyvotra.ShowStrings
 		}
 
 		/// <summary>
+		/// The main entry point for the application
+		/// </summary>
+		[STAThread]
+		static void Main()
+		{
+			Application.Run(new MainForm());
+		}
+
+		/// <summary>
 		/// Handles most updates to the text cursor, this was the easiest place to update the cursor position
 		/// back in .net v1.1. This has slower performance in .net v2.0 than previous releases
 		/// </summary>
