@@ -148,10 +148,12 @@ namespace Cyvotra.ShowStrings
 				opfile.FilterIndex = 1;
 				opfile.RestoreDirectory = true;
 
-				// Returning here skips LoadFile, leaving the status at the Working text set above.
+				// Returning here skips LoadFile, so the status is reset as a cancelled load.
 				if(opfile.ShowDialog() != DialogResult.OK)
 				{
 					// Abort, needed so the Load File method is not called
+					toolStripStatusLabelMain.Text = "Load Cancelled";
+					toolStripStatusLabelStatus.Text = "Ready";
 					return;
 				}
 				
@@ -746,8 +748,8 @@ namespace Cyvotra.ShowStrings
 					// the next Remove Spaces.
 					this.compressedValid = false;
 
-					// Dispose of the dialog
-					lf.Dispose();
+					// Close the dialog, which ends its ShowDialog in LoadFile
+					lf.Close();
 
 					toolStripStatusLabelMain.Text = "Rendering...";
 					

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -35,6 +36,27 @@ namespace Cyvotra.ShowStrings.Tests
         public static string Label(MainForm form, string name)
         {
             return Field<ToolStripStatusLabel>(form, "toolStripStatusLabel" + name).Text;
+        }
+
+        /// <summary>
+        /// Writes the bytes to a file of that name in a new temporary folder.
+        /// </summary>
+        public static string WriteTemp(string name, byte[] bytes)
+        {
+            string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            Directory.CreateDirectory(folder);
+            string path = Path.Combine(folder, name);
+            File.WriteAllBytes(path, bytes);
+            return path;
+        }
+
+        /// <summary>
+        /// Drops the file on the form through its own DragDrop handler.
+        /// </summary>
+        public static void Drop(MainForm form, string path)
+        {
+            DataObject data = new DataObject(DataFormats.FileDrop, new[] { path });
+            Call(form, "MainForm_DragDrop", form, new DragEventArgs(data, 0, 0, 0, DragDropEffects.All, DragDropEffects.All));
         }
 
         /// <summary>
