@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -33,6 +35,28 @@ namespace Cyvotra.ShowStrings.Tests
                 Assert.Contains("Version " + typeof(MainForm).Assembly.GetName().Version, shown);
                 Assert.False(about.Visible);
                 Assert.Equal("", Ui.Label(form, "Main"));
+            }
+        }
+
+        [Fact]
+        public void HelpLooksForTheHelpFileInTheCurrentFolder()
+        {
+            string start = Directory.GetCurrentDirectory();
+            using (MainForm form = new MainForm())
+            {
+                try
+                {
+                    Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
+                    Ui.Click(form, "menuItemHelpHelp");
+                    Assert.NotEqual("Could not locate help file", Ui.Label(form, "Main"));
+                    Directory.SetCurrentDirectory(Path.GetDirectoryName(Ui.WriteTemp("empty.txt", new byte[0])));
+                    Ui.Click(form, "menuItemHelpHelp");
+                    Assert.Equal("Could not locate help file", Ui.Label(form, "Main"));
+                }
+                finally
+                {
+                    Directory.SetCurrentDirectory(start);
+                }
             }
         }
     }
