@@ -60,6 +60,15 @@ namespace Cyvotra.ShowStrings.Tests
         }
 
         /// <summary>
+        /// Loads the text as the program loads a dropped file.
+        /// </summary>
+        public static TextBox Load(MainForm form, string text)
+        {
+            Drop(form, WriteTemp("text.txt", System.Text.Encoding.ASCII.GetBytes(text)));
+            return Field<TextBox>(form, "textBoxMain");
+        }
+
+        /// <summary>
         /// Waits, from a timer, for the next modal dialog with a button of that text; hands it
         /// to the action, then clicks the button.
         /// </summary>
