@@ -178,7 +178,7 @@ namespace Cyvotra.ShowStrings
 			try 
 			{
 				// Check we have some text selected
-				if(this.textBoxMain.SelectedText != null) 
+				if(this.textBoxMain.SelectionLength > 0) 
 				{
 					// Alter the strings shown to the user
 					textBoxMain.Copy();
@@ -474,7 +474,8 @@ namespace Cyvotra.ShowStrings
 			try 
 			{
 				// This is being re-instantiated so we can show the live debug data each time a
-				// file is loaded for the users information
+				// file is loaded for the users information; the previous one is done with, so free it
+				lf.Dispose();
 				lf = new LoadFile();
 
 				// Update status lines
@@ -525,6 +526,11 @@ namespace Cyvotra.ShowStrings
 							// wasteful of resources
 							this.worker.CancelAsync();
 						}
+					}
+					else
+					{
+						toolStripStatusLabelMain.Text = "The file is too large to load";
+						toolStripStatusLabelStatus.Text = "Ready";
 					}
 				}
 			} 
@@ -632,7 +638,7 @@ namespace Cyvotra.ShowStrings
 		}
 
 		/// <summary>
-		/// Reads the file and always hands back whatever data was loaded
+		/// Reads the file and hands back the data loaded; a read failure goes on to the completed handler as its Error
 		/// </summary>
 		private void worker_slave(DoWorkEventArgs e)
 		{
@@ -698,6 +704,7 @@ namespace Cyvotra.ShowStrings
 			{
 				Console.Write("The file could not be read: ");
 				Console.WriteLine(x.Message);
+				throw;
 			}
 			// This will be run if the cancle pending or the loop completes in an orderly manner
 			finally 
@@ -727,6 +734,8 @@ namespace Cyvotra.ShowStrings
 				// An error or a cancel leaves the text box and title showing the previous file.
 				toolStripStatusLabelMain.Text = "An unknown load error occured";
 				toolStripStatusLabelStatus.Text = "Ready";
+				// Close the dialog, which ends its ShowDialog in LoadFile
+				lf.Close();
 			}
 			// The user aborted
 			else if(e.Cancelled == true)

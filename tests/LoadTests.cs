@@ -1,3 +1,4 @@
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -64,6 +65,23 @@ namespace Cyvotra.ShowStrings.Tests
                     Application.DoEvents();
                 Assert.Equal("File Load Aborted", Ui.Label(form, "Main"));
                 Assert.Equal("", Ui.Field<TextBox>(form, "textBoxMain").Text);
+            }
+        }
+
+        [Fact]
+        public void FileThatCannotBeReadKeepsThePreviousFileAndSaysSo()
+        {
+            using (MainForm form = new MainForm())
+            {
+                form.Show();
+                TextBox text = Ui.Load(form, "first");
+                string path = Ui.WriteTemp("locked.txt", new byte[] { (byte)'x' });
+                using (new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.None))
+                    Ui.Drop(form, path);
+                Assert.Equal("first", text.Text);
+                Assert.Equal("Show Strings - text.txt", form.Text);
+                Assert.Equal("An unknown load error occured", Ui.Label(form, "Main"));
+                Assert.Equal("Ready", Ui.Label(form, "Status"));
             }
         }
     }
