@@ -6,22 +6,22 @@ namespace Cyvotra.ShowStrings {
         private System.Windows.Forms.MainMenu mainMenu1;
         private System.Windows.Forms.MenuItem menuItemFile;
         private System.Windows.Forms.MenuItem menuItemFileOpen;
-        private System.Windows.Forms.MenuItem menuItem6;
+        private System.Windows.Forms.MenuItem menuItemFileSeparator;
         private System.Windows.Forms.MenuItem menuItemFileExit;
         private System.Windows.Forms.MenuItem menuItemEdit;
         private System.Windows.Forms.MenuItem menuItemEditCopy;
-        private System.Windows.Forms.MenuItem menuItem9;
+        private System.Windows.Forms.MenuItem menuItemEditSeparator1;
         private System.Windows.Forms.MenuItem menuItemEditSelectAll;
-        private System.Windows.Forms.MenuItem menuItem5;
+        private System.Windows.Forms.MenuItem menuItemEditSeparator2;
         private System.Windows.Forms.MenuItem menuItemEditFind;
         private System.Windows.Forms.MenuItem menuItemEditFindAgain;
-        private System.Windows.Forms.MenuItem menuItem2;
+        private System.Windows.Forms.MenuItem menuItemView;
         private System.Windows.Forms.MenuItem menuItemViewRemoveSpaces;
-        private System.Windows.Forms.MenuItem menuItem4;
+        private System.Windows.Forms.MenuItem menuItemHelp;
         private System.Windows.Forms.MenuItem menuItemHelpHelp;
-        private System.Windows.Forms.MenuItem menuItem14;
+        private System.Windows.Forms.MenuItem menuItemHelpSeparator1;
         private System.Windows.Forms.MenuItem menuItemHelpSupport;
-        private System.Windows.Forms.MenuItem menuItem1;
+        private System.Windows.Forms.MenuItem menuItemHelpSeparator2;
         private System.Windows.Forms.MenuItem menuItemHelpAbout;
         /// <summary>
         /// Set to the largest int so the box accepts a whole loaded file rather than the default
@@ -34,7 +34,7 @@ namespace Cyvotra.ShowStrings {
         private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabelLoc;
         private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabelStatus;
         private System.Windows.Forms.MenuItem menuItemHelpRegister;
-        private System.Windows.Forms.MenuItem menuItem7;
+        private System.Windows.Forms.MenuItem menuItemHelpSeparator3;
         /// <summary>
         /// Reports progress and accepts cancellation; its DoWork, ProgressChanged and
         /// RunWorkerCompleted handlers are in MainForm.cs, and the last two run on the UI thread.
@@ -67,24 +67,24 @@ namespace Cyvotra.ShowStrings {
             this.mainMenu1 = new System.Windows.Forms.MainMenu(this.components);
             this.menuItemFile = new System.Windows.Forms.MenuItem();
             this.menuItemFileOpen = new System.Windows.Forms.MenuItem();
-            this.menuItem6 = new System.Windows.Forms.MenuItem();
+            this.menuItemFileSeparator = new System.Windows.Forms.MenuItem();
             this.menuItemFileExit = new System.Windows.Forms.MenuItem();
             this.menuItemEdit = new System.Windows.Forms.MenuItem();
             this.menuItemEditCopy = new System.Windows.Forms.MenuItem();
-            this.menuItem9 = new System.Windows.Forms.MenuItem();
+            this.menuItemEditSeparator1 = new System.Windows.Forms.MenuItem();
             this.menuItemEditSelectAll = new System.Windows.Forms.MenuItem();
-            this.menuItem5 = new System.Windows.Forms.MenuItem();
+            this.menuItemEditSeparator2 = new System.Windows.Forms.MenuItem();
             this.menuItemEditFind = new System.Windows.Forms.MenuItem();
             this.menuItemEditFindAgain = new System.Windows.Forms.MenuItem();
-            this.menuItem2 = new System.Windows.Forms.MenuItem();
+            this.menuItemView = new System.Windows.Forms.MenuItem();
             this.menuItemViewRemoveSpaces = new System.Windows.Forms.MenuItem();
-            this.menuItem4 = new System.Windows.Forms.MenuItem();
+            this.menuItemHelp = new System.Windows.Forms.MenuItem();
             this.menuItemHelpHelp = new System.Windows.Forms.MenuItem();
-            this.menuItem14 = new System.Windows.Forms.MenuItem();
+            this.menuItemHelpSeparator1 = new System.Windows.Forms.MenuItem();
             this.menuItemHelpSupport = new System.Windows.Forms.MenuItem();
-            this.menuItem1 = new System.Windows.Forms.MenuItem();
+            this.menuItemHelpSeparator2 = new System.Windows.Forms.MenuItem();
             this.menuItemHelpRegister = new System.Windows.Forms.MenuItem();
-            this.menuItem7 = new System.Windows.Forms.MenuItem();
+            this.menuItemHelpSeparator3 = new System.Windows.Forms.MenuItem();
             this.menuItemHelpAbout = new System.Windows.Forms.MenuItem();
             this.textBoxMain = new System.Windows.Forms.TextBox();
             this.statusStrip1 = new System.Windows.Forms.StatusStrip();
@@ -101,15 +101,15 @@ namespace Cyvotra.ShowStrings {
             this.mainMenu1.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
                     this.menuItemFile,
                     this.menuItemEdit,
-                    this.menuItem2,
-                    this.menuItem4});
+                    this.menuItemView,
+                    this.menuItemHelp});
             // 
             // menuItemFile
             // 
             this.menuItemFile.Index = 0;
             this.menuItemFile.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
                     this.menuItemFileOpen,
-                    this.menuItem6,
+                    this.menuItemFileSeparator,
                     this.menuItemFileExit});
             this.menuItemFile.Text = "File";
             // 
@@ -120,10 +120,10 @@ namespace Cyvotra.ShowStrings {
             this.menuItemFileOpen.Text = "Open";
             this.menuItemFileOpen.Click += new System.EventHandler(this.menuItemFileOpen_Click);
             // 
-            // menuItem6
+            // menuItemFileSeparator
             // 
-            this.menuItem6.Index = 1;
-            this.menuItem6.Text = "-";
+            this.menuItemFileSeparator.Index = 1;
+            this.menuItemFileSeparator.Text = "-";
             // 
             // menuItemFileExit
             // 
@@ -136,9 +136,9 @@ namespace Cyvotra.ShowStrings {
             this.menuItemEdit.Index = 1;
             this.menuItemEdit.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
                     this.menuItemEditCopy,
-                    this.menuItem9,
+                    this.menuItemEditSeparator1,
                     this.menuItemEditSelectAll,
-                    this.menuItem5,
+                    this.menuItemEditSeparator2,
                     this.menuItemEditFind,
                     this.menuItemEditFindAgain});
             this.menuItemEdit.Text = "Edit";
@@ -150,10 +150,10 @@ namespace Cyvotra.ShowStrings {
             this.menuItemEditCopy.Text = "Copy";
             this.menuItemEditCopy.Click += new System.EventHandler(this.menuItemEditCopy_Click);
             // 
-            // menuItem9
+            // menuItemEditSeparator1
             // 
-            this.menuItem9.Index = 1;
-            this.menuItem9.Text = "-";
+            this.menuItemEditSeparator1.Index = 1;
+            this.menuItemEditSeparator1.Text = "-";
             // 
             // menuItemEditSelectAll
             // 
@@ -162,10 +162,10 @@ namespace Cyvotra.ShowStrings {
             this.menuItemEditSelectAll.Text = "Select All";
             this.menuItemEditSelectAll.Click += new System.EventHandler(this.menuItemEditSelectAll_Click);
             // 
-            // menuItem5
+            // menuItemEditSeparator2
             // 
-            this.menuItem5.Index = 3;
-            this.menuItem5.Text = "-";
+            this.menuItemEditSeparator2.Index = 3;
+            this.menuItemEditSeparator2.Text = "-";
             // 
             // menuItemEditFind
             // 
@@ -181,12 +181,12 @@ namespace Cyvotra.ShowStrings {
             this.menuItemEditFindAgain.Text = "Find Again...";
             this.menuItemEditFindAgain.Click += new System.EventHandler(this.menuItemEditFindAgain_Click);
             // 
-            // menuItem2
+            // menuItemView
             // 
-            this.menuItem2.Index = 2;
-            this.menuItem2.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
+            this.menuItemView.Index = 2;
+            this.menuItemView.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
                     this.menuItemViewRemoveSpaces});
-            this.menuItem2.Text = "View";
+            this.menuItemView.Text = "View";
             // 
             // menuItemViewRemoveSpaces
             // 
@@ -194,18 +194,18 @@ namespace Cyvotra.ShowStrings {
             this.menuItemViewRemoveSpaces.Text = "Remove Spaces";
             this.menuItemViewRemoveSpaces.Click += new System.EventHandler(this.menuItemViewRemoveSpaces_Click);
             // 
-            // menuItem4
+            // menuItemHelp
             // 
-            this.menuItem4.Index = 3;
-            this.menuItem4.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
+            this.menuItemHelp.Index = 3;
+            this.menuItemHelp.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
                     this.menuItemHelpHelp,
-                    this.menuItem14,
+                    this.menuItemHelpSeparator1,
                     this.menuItemHelpSupport,
-                    this.menuItem1,
+                    this.menuItemHelpSeparator2,
                     this.menuItemHelpRegister,
-                    this.menuItem7,
+                    this.menuItemHelpSeparator3,
                     this.menuItemHelpAbout});
-            this.menuItem4.Text = "Help";
+            this.menuItemHelp.Text = "Help";
             // 
             // menuItemHelpHelp
             // 
@@ -213,10 +213,10 @@ namespace Cyvotra.ShowStrings {
             this.menuItemHelpHelp.Text = "Help...";
             this.menuItemHelpHelp.Click += new System.EventHandler(this.menuItemHelpHelp_Click);
             // 
-            // menuItem14
+            // menuItemHelpSeparator1
             // 
-            this.menuItem14.Index = 1;
-            this.menuItem14.Text = "-";
+            this.menuItemHelpSeparator1.Index = 1;
+            this.menuItemHelpSeparator1.Text = "-";
             // 
             // menuItemHelpSupport
             // 
@@ -224,10 +224,10 @@ namespace Cyvotra.ShowStrings {
             this.menuItemHelpSupport.Text = "Support...";
             this.menuItemHelpSupport.Click += new System.EventHandler(this.menuItemHelpSupport_Click);
             // 
-            // menuItem1
+            // menuItemHelpSeparator2
             // 
-            this.menuItem1.Index = 3;
-            this.menuItem1.Text = "-";
+            this.menuItemHelpSeparator2.Index = 3;
+            this.menuItemHelpSeparator2.Text = "-";
             // 
             // menuItemHelpRegister
             // 
@@ -235,10 +235,10 @@ namespace Cyvotra.ShowStrings {
             this.menuItemHelpRegister.Text = "Register...";
             this.menuItemHelpRegister.Click += new System.EventHandler(this.menuItemHelpRegister_Click);
             // 
-            // menuItem7
+            // menuItemHelpSeparator3
             // 
-            this.menuItem7.Index = 5;
-            this.menuItem7.Text = "-";
+            this.menuItemHelpSeparator3.Index = 5;
+            this.menuItemHelpSeparator3.Text = "-";
             // 
             // menuItemHelpAbout
             // 
