@@ -252,7 +252,7 @@ namespace Cyvotra.ShowStrings {
             this.textBoxMain.Dock = System.Windows.Forms.DockStyle.Fill;
             this.textBoxMain.Font = new System.Drawing.Font("Lucida Console", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.textBoxMain.Location = new System.Drawing.Point(0, 0);
-            this.textBoxMain.MaxLength = 2147483647;
+            this.textBoxMain.MaxLength = int.MaxValue;
             this.textBoxMain.Multiline = true;
             this.textBoxMain.Name = "textBoxMain";
             this.textBoxMain.ScrollBars = System.Windows.Forms.ScrollBars.Both;

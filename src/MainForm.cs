@@ -605,9 +605,7 @@ namespace Cyvotra.ShowStrings
 		/// </summary>
 		private void UpdateLocation() 
 		{
-			int splocA = textBoxMain.SelectionStart;
-
-			toolStripStatusLabelLoc.Text = splocA.ToString();
+			toolStripStatusLabelLoc.Text = textBoxMain.SelectionStart.ToString();
 		}
 		#endregion
 
@@ -646,7 +644,7 @@ namespace Cyvotra.ShowStrings
 			try 
 			{
 				// Number of bytes between progress reports
-				int byteToRead;
+				int bytesPerReport;
 				// Each byte loaded from the file
 				byte byteLoaded; 
 				// Open the file for reading
@@ -658,7 +656,7 @@ namespace Cyvotra.ShowStrings
 					this.dataSet = new byte[fileReader.Length];
 
 					// Progress first
-					byteToRead = (int)fileReader.Length / 100;
+					bytesPerReport = (int)fileReader.Length / 100;
 					
 					// Read the file contents one byte at a time and convert into the correct type,
 					// this is safer approach as it allows sub-strings to be found
@@ -677,11 +675,11 @@ namespace Cyvotra.ShowStrings
 						{
 							// Other special Ansi characters replaced with a space (not zero length) so all spaces are
 							// accounted for in the string offsets
-							this.dataSet[i] = (byte)32;
+							this.dataSet[i] = 32;
 						}
 
 						// Report progress to the user every 1%
-						if(fileReader.Length > 100 && i % byteToRead == 0)
+						if(fileReader.Length > 100 && i % bytesPerReport == 0)
 						{
 							// The percentage value is ignored; each report simply advances the
 							// load dialog one step, so about a hundred reports are sent per load.
